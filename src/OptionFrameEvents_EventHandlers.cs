@@ -1,7 +1,6 @@
 namespace Microsoft.Vbe.Interop.Forms
 {
-    // One delegate for each option frame event. Each takes the event's arguments in the order the
-    // sink forwards them.
+    // One delegate for each option frame event, taking its arguments in the sink's order.
     public delegate void OptionFrameEvents_AddControlEventHandler(Control a);
     public delegate void OptionFrameEvents_BeforeDragOverEventHandler(ReturnBoolean a, Control b, DataObject c, float d, float e, fmDragState f, ReturnEffect g, short h);
     public delegate void OptionFrameEvents_BeforeDropOrPasteEventHandler(ReturnBoolean a, Control b, fmAction c, DataObject d, float e, float f, ReturnEffect g, short h);
@@ -17,7 +16,6 @@ namespace Microsoft.Vbe.Interop.Forms
     public delegate void OptionFrameEvents_MouseUpEventHandler(short a, short b, float c, float d);
     public delegate void OptionFrameEvents_RemoveControlEventHandler(Control a);
     public delegate void OptionFrameEvents_ScrollEventHandler(fmScrollAction a, fmScrollAction b, float c, float d, ReturnSingle e, ReturnSingle f);
-    // The only delegate with a ref argument: a handler's write goes back to the control.
     public delegate void OptionFrameEvents_ZoomEventHandler(ref short a);
     public delegate void OptionFrameEvents_EnterEventHandler();
     public delegate void OptionFrameEvents_ExitEventHandler(ReturnBoolean a);
