@@ -44,7 +44,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_AddControlDelegate != null)
             {
-                m_AddControlDelegate((Control)a);
+                m_AddControlDelegate(a);
                 return;
             }
         }
@@ -58,10 +58,9 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_BeforeDragOverDelegate != null)
             {
-                // The casts match the declared parameter types, so they convert nothing. Arguments
-                // keep their positions, and the delegate signature has to match the interface
-                // order exactly.
-                m_BeforeDragOverDelegate((ReturnBoolean)a, (Control)b, (DataObject)c, (float)d, (float)e, (fmDragState)f, (ReturnEffect)g, (short)h);
+                // Arguments keep their positions, and the delegate signature has to match the
+                // interface order exactly.
+                m_BeforeDragOverDelegate(a, b, c, d, e, f, g, h);
                 return;
             }
         }
@@ -70,7 +69,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_BeforeDropOrPasteDelegate != null)
             {
-                m_BeforeDropOrPasteDelegate((ReturnBoolean)a, (Control)b, (fmAction)c, (DataObject)d, (float)e, (float)f, (ReturnEffect)g, (short)h);
+                m_BeforeDropOrPasteDelegate(a, b, c, d, e, f, g, h);
                 return;
             }
         }
@@ -88,7 +87,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_DblClickDelegate != null)
             {
-                m_DblClickDelegate((ReturnBoolean)a);
+                m_DblClickDelegate(a);
                 return;
             }
         }
@@ -101,7 +100,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_ErrorDelegate != null)
             {
-                m_ErrorDelegate((short)a, (ReturnString)b, (int)c, (string)d, (string)e, (int)f, (ReturnBoolean)g);
+                m_ErrorDelegate(a, b, c, d, e, f, g);
                 return;
             }
         }
@@ -110,7 +109,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_KeyDownDelegate != null)
             {
-                m_KeyDownDelegate((ReturnInteger)a, (short)b);
+                m_KeyDownDelegate(a, b);
                 return;
             }
         }
@@ -119,7 +118,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_KeyPressDelegate != null)
             {
-                m_KeyPressDelegate((ReturnInteger)a);
+                m_KeyPressDelegate(a);
                 return;
             }
         }
@@ -128,7 +127,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_KeyUpDelegate != null)
             {
-                m_KeyUpDelegate((ReturnInteger)a, (short)b);
+                m_KeyUpDelegate(a, b);
                 return;
             }
         }
@@ -146,7 +145,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_MouseDownDelegate != null)
             {
-                m_MouseDownDelegate((short)a, (short)b, (float)c, (float)d);
+                m_MouseDownDelegate(a, b, c, d);
                 return;
             }
         }
@@ -155,7 +154,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_MouseMoveDelegate != null)
             {
-                m_MouseMoveDelegate((short)a, (short)b, (float)c, (float)d);
+                m_MouseMoveDelegate(a, b, c, d);
                 return;
             }
         }
@@ -164,7 +163,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_MouseUpDelegate != null)
             {
-                m_MouseUpDelegate((short)a, (short)b, (float)c, (float)d);
+                m_MouseUpDelegate(a, b, c, d);
                 return;
             }
         }
@@ -173,7 +172,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_RemoveControlDelegate != null)
             {
-                m_RemoveControlDelegate((Control)a);
+                m_RemoveControlDelegate(a);
                 return;
             }
         }
@@ -186,7 +185,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_ScrollDelegate != null)
             {
-                m_ScrollDelegate((fmScrollAction)a, (fmScrollAction)b, (float)c, (float)d, (ReturnSingle)e, (ReturnSingle)f);
+                m_ScrollDelegate(a, b, c, d, e, f);
                 return;
             }
         }
@@ -219,7 +218,7 @@ namespace Microsoft.Vbe.Interop.Forms
         {
             if (m_ExitDelegate != null)
             {
-                m_ExitDelegate((ReturnBoolean)a);
+                m_ExitDelegate(a);
                 return;
             }
         }
