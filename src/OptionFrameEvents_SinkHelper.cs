@@ -7,7 +7,7 @@ namespace Microsoft.Vbe.Interop.Forms
     /// Every method does nothing when no delegate is attached, so an event with no subscriber is
     /// dropped quietly and the COM caller sees a normal return.
     /// </summary>
-    [TypeLibType(((short)(TypeLibTypeFlags.FHidden)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
     public sealed class OptionFrameEvents_SinkHelper : OptionFrameEvents
     {
